@@ -1,0 +1,8 @@
+namespace TelneZo
+{
+    /// <summary>
+    /// Unlike the other enums this one starts at 0, so AfterAutomatic is the default.
+    /// </summary>
+    public enum DeleteMethod { AfterAutomatic = 0, AfterManual, Manual }
+    public enum ForwardMode { Manual = 1, Automatic }
+}
