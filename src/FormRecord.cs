@@ -729,7 +729,7 @@ namespace TelneZo
             var input = new NativeMethods.Input[1];
             input[0].mi.dx = 0;
             input[0].mi.dy = 0;
-            input[0].mi.dwFlags = (uint)MouseEventFlags.MOUSEEVENTF_MOVE;
+            input[0].mi.dwFlags = (int)NativeMethods.MouseEventF.MOVED;
             NativeMethods.SendInput(1, input, Marshal.SizeOf(input[0]));
 
         }

@@ -71,7 +71,7 @@ namespace TelneZo
         {
             InitializeComponent();
 
-            System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel("FentebexTelneZoFTFMW10"),true);
+            System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel("FentebexTelneZoFTFMW10"),false);
             pipc = new RemoteTranceObject.ProcessIPC();
             pipc.OnTrance += new RemoteTranceObject.ProcessIPC.CallEventHandler(ProcessIPC_DataTrance);
             System.Runtime.Remoting.RemotingServices.Marshal(pipc, "message", typeof(RemoteTranceObject.ProcessIPC));
@@ -681,7 +681,7 @@ namespace TelneZo
             {
                 case SQLiteDB.RecordStatus.Recording:
                     return 2;
-                case SQLiteDB.RecordStatus.None:
+                case SQLiteDB.RecordStatus.UnRecorded:
                 case SQLiteDB.RecordStatus.Recorded:
                 default:
                     return (int)Status;
@@ -713,7 +713,7 @@ namespace TelneZo
                     return Properties.Resources.record_icon_caution;
                 case SQLiteDB.RecordStatus.Recorded:
                     return Properties.Resources.record_icon_done;
-                case SQLiteDB.RecordStatus.None:
+                case SQLiteDB.RecordStatus.UnRecorded:
                 default:
                     return Properties.Resources.record_icon_none;
             }
@@ -741,7 +741,7 @@ namespace TelneZo
                     return Properties.Resources.upload_icon_transferring;
                 case SQLiteDB.ForwardStatus.Failure:
                     return Properties.Resources.upload_icon_caution;
-                case SQLiteDB.ForwardStatus.Forwarded:
+                case SQLiteDB.ForwardStatus.Success:
                 default:
                     return Properties.Resources.upload_icon_done;
             }
@@ -1251,7 +1251,7 @@ namespace TelneZo
                         }
                     }
                     //転送済
-                    else if ((int)row.Cells[colIndexHiddenForwardStatus].Value == (int)SQLiteDB.ForwardStatus.Forwarded)
+                    else if ((int)row.Cells[colIndexHiddenForwardStatus].Value == (int)SQLiteDB.ForwardStatus.Success)
                     {
                         row.DefaultCellStyle.BackColor = errorSelectionColor;
                         row.DefaultCellStyle.SelectionBackColor = errorSelectionColor;
@@ -1342,7 +1342,7 @@ namespace TelneZo
                     }
                     //転送未（手動削除設定時は無視）
                     else if (Setting.Settings.FileDeleteMethod != DeleteMethod.Manual &&
-                        (int)row.Cells[colIndexHiddenForwardStatus].Value != (int)SQLiteDB.ForwardStatus.Forwarded &&
+                        (int)row.Cells[colIndexHiddenForwardStatus].Value != (int)SQLiteDB.ForwardStatus.Success &&
                         (int)row.Cells[colIndexHiddenRecordStatus].Value != (int)SQLiteDB.RecordStatus.Recording)
                     {
                         row.DefaultCellStyle.BackColor = errorSelectionColor;

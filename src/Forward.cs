@@ -122,7 +122,7 @@ namespace TelneZo
             //一覧更新
             ownerForm.ChangeRowForwardStatus(recordId,
                 //success以外はすべて失敗
-                result == HttpResult.success ? SQLiteDB.ForwardStatus.Send : SQLiteDB.ForwardStatus.Failure);
+                result == HttpResult.success ? SQLiteDB.ForwardStatus.Success : SQLiteDB.ForwardStatus.Failure);
         }
 
         // ZIPエラー

@@ -1,4 +1,4 @@
-using TelneZo.Setting;
+using static TelneZo.Setting;
 using System;
 using System.IO;
 using System.Net;

@@ -138,7 +138,7 @@ namespace TelneZo
                 if (NativeMethods.SetForegroundWindow(target.MainWindowHandle) == false)
                 {
                     // IPCチャネルを登録
-                    ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+                    ChannelServices.RegisterChannel(new IpcClientChannel(), false);
                     // If the foreground request is refused, the running copy is asked over the IPC
                     // channel to bring itself forward. The port and object names must match the
                     // ones the server side registers.
