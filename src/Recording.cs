@@ -260,7 +260,7 @@ namespace TelneZo
                     {
                         long writeSize;
                         // 「これから書こうとしているデータ＋これまで書き出しているデータ」がmaxSize以上の場合
-                        if (writer.Length + e.BytesRecorded > this.maxSize)
+                        if (writer.Length + e.BytesRecorded >= this.maxSize)
                         {
                             writeSize = this.maxSize - writer.Length;
                             isMaxTime = true;
