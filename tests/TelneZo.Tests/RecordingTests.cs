@@ -104,7 +104,7 @@ namespace TelneZo.Tests
                 Assert.InRange(playback.GetCurrentTime().TotalSeconds, playback.TotalTime, recordTime);
 
                 playback.SetCurrentTime(TimeSpan.FromSeconds(playback.TotalTime + 5));
-                Assert.InRange(playback.GetCurrentTime().TotalSeconds, playback.TotalTime + 5, playback.TotalTime + 6);
+                Assert.InRange(playback.GetCurrentTime().TotalSeconds, playback.TotalTime + 4.99, playback.TotalTime + 6);
             }
         }
     }

@@ -53,6 +53,7 @@ namespace TelneZo.Tests
         {
             Setting.Settings.ServerIp = "127.0.0.1";
             Setting.Settings.TerminalNum = terminalNum;
+            Setting.Settings.TerminalIdentification = null;
             Assert.True(FormSetting.StoreInitialSetting(Http.CallInitAPI()));
         }
 
