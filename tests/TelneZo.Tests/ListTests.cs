@@ -17,12 +17,6 @@ namespace TelneZo.Tests
             TestData.Reset();
         }
 
-        private static DataGridViewRow row(FormRecordList list, long id)
-        {
-            return TestData.Control<DataGridView>(list, "recordList").Rows.Cast<DataGridViewRow>()
-                .Single(r => (long)r.Cells[13].Value == id);
-        }
-
         // job 1
         [Fact]
         public void StartingCleansUpAfterAnEarlierRun()
@@ -76,8 +70,8 @@ namespace TelneZo.Tests
                 var saved = SQLiteDB.SelectRecordById(record.id.Value);
                 Assert.Equal("鈴木", saved.customerName);
                 Assert.Equal("折り返し希望", saved.memo);
-                Assert.Equal("鈴木", row(list, record.id.Value).Cells[7].Value);
-                Assert.Equal("折り返し希望", row(list, record.id.Value).Cells[10].Value);
+                Assert.Equal("鈴木", TestData.Row(list, record.id.Value).Cells[7].Value);
+                Assert.Equal("折り返し希望", TestData.Row(list, record.id.Value).Cells[10].Value);
             }
         }
 

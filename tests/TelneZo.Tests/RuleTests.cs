@@ -19,9 +19,10 @@ namespace TelneZo.Tests
             TestData.Reset();
         }
 
-        private static SQLiteDB.TableRecord errorRow(long id)
+        private static (SQLiteDB.ForwardStatus, SQLiteDB.ForwardError?, SQLiteDB.ForwardErrorOutputFlag?) forwardState(long id)
         {
-            return SQLiteDB.SelectAllRecords().Single(r => r.id == id);
+            var row = SQLiteDB.SelectAllRecords().Single(r => r.id == id);
+            return (row.forwardStatus, row.forwardError, row.forwardErrorOutputFlag);
         }
 
         [Fact]
@@ -75,20 +76,15 @@ namespace TelneZo.Tests
             long id = TestData.Recorded(start, 2).id.Value;
 
             SQLiteDB.UpdateForwardStatus(id, HttpResult.errorAuth);
-            Assert.Equal((SQLiteDB.ForwardStatus.Failure, SQLiteDB.ForwardError.Auth, SQLiteDB.ForwardErrorOutputFlag.UnDisplayed),
-                         (errorRow(id).forwardStatus, errorRow(id).forwardError, errorRow(id).forwardErrorOutputFlag));
+            Assert.Equal((SQLiteDB.ForwardStatus.Failure, SQLiteDB.ForwardError.Auth, SQLiteDB.ForwardErrorOutputFlag.UnDisplayed), forwardState(id));
             SQLiteDB.UpdateForwardStatus(id, HttpResult.errorNetwork);
-            Assert.Equal((SQLiteDB.ForwardStatus.Failure, SQLiteDB.ForwardError.Foward, SQLiteDB.ForwardErrorOutputFlag.UnDisplayed),
-                         (errorRow(id).forwardStatus, errorRow(id).forwardError, errorRow(id).forwardErrorOutputFlag));
+            Assert.Equal((SQLiteDB.ForwardStatus.Failure, SQLiteDB.ForwardError.Foward, SQLiteDB.ForwardErrorOutputFlag.UnDisplayed), forwardState(id));
             SQLiteDB.UpdateForwardStatus(id, HttpResult.forwarding);
-            Assert.Equal((SQLiteDB.ForwardStatus.Forwarding, (SQLiteDB.ForwardError?)null, (SQLiteDB.ForwardErrorOutputFlag?)null),
-                         (errorRow(id).forwardStatus, errorRow(id).forwardError, errorRow(id).forwardErrorOutputFlag));
+            Assert.Equal((SQLiteDB.ForwardStatus.Forwarding, null, null), forwardState(id));
             SQLiteDB.UpdateForwardStatus(id, HttpResult.success);
-            Assert.Equal((SQLiteDB.ForwardStatus.Success, (SQLiteDB.ForwardError?)null),
-                         (errorRow(id).forwardStatus, errorRow(id).forwardError));
+            Assert.Equal((SQLiteDB.ForwardStatus.Success, null, null), forwardState(id));
             SQLiteDB.UpdateForwardStatusZipError(id);
-            Assert.Equal((SQLiteDB.ForwardStatus.Failure, SQLiteDB.ForwardError.ZipFile),
-                         (errorRow(id).forwardStatus, errorRow(id).forwardError));
+            Assert.Equal((SQLiteDB.ForwardStatus.Failure, SQLiteDB.ForwardError.ZipFile, SQLiteDB.ForwardErrorOutputFlag.UnDisplayed), forwardState(id));
         }
 
         [Fact]
@@ -100,13 +96,13 @@ namespace TelneZo.Tests
             SQLiteDB.UpdateForwardStatus(sent, HttpResult.success);
 
             Assert.Equal(1, SQLiteDB.UpdateForwardingToFailure());
-            Assert.Equal(SQLiteDB.ForwardStatus.Success, errorRow(sent).forwardStatus);
+            Assert.Equal((SQLiteDB.ForwardStatus.Success, null, null), forwardState(sent));
             Assert.Equal(new long?[] { sending }, SQLiteDB.SelectRecordByForwardError(SQLiteDB.ForwardError.Foward).Select(r => r.id));
             Assert.Empty(SQLiteDB.SelectRecordByForwardError(SQLiteDB.ForwardError.Auth));
 
             SQLiteDB.UpdateForwardErrorOutputFlag(sending);
             Assert.Empty(SQLiteDB.SelectRecordByForwardError(SQLiteDB.ForwardError.Foward));
-            Assert.Equal(SQLiteDB.ForwardError.Foward, errorRow(sending).forwardError);
+            Assert.Equal((SQLiteDB.ForwardStatus.Failure, SQLiteDB.ForwardError.Foward, SQLiteDB.ForwardErrorOutputFlag.Displayed), forwardState(sending));
         }
 
         [Fact]
@@ -118,7 +114,7 @@ namespace TelneZo.Tests
             Setting.Save();
             Setting.Settings.TerminalNum = "1002";
             Setting.Save();
-            Assert.False(File.ReadAllText(file).Contains("秘密のパスワード"));
+            Assert.DoesNotContain("秘密のパスワード", File.ReadAllText(file));
 
             Setting.Settings = new ApplicationSettings();
             Setting.Read();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
@@ -121,6 +122,12 @@ namespace TelneZo.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        /// <summary>The list's row of a record; its hidden column 13 holds the record id.</summary>
+        public static DataGridViewRow Row(FormRecordList list, long id)
+        {
+            return Control<DataGridView>(list, "recordList").Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[13].Value == id);
         }
 
         public static T Control<T>(Form form, string name) where T : Control

@@ -26,12 +26,6 @@ namespace TelneZo.Tests
             TestData.WaitFor(() => !list.ForwardQueue.Active);
         }
 
-        private static int rowStatus(FormRecordList list, long id)
-        {
-            return (int)TestData.Control<DataGridView>(list, "recordList").Rows.Cast<DataGridViewRow>()
-                .Single(r => (long)r.Cells[13].Value == id).Cells[12].Value;
-        }
-
         // job 7
         [Fact]
         public void TransferUploadsTheZipAndMarksTheRowSent()
@@ -46,7 +40,7 @@ namespace TelneZo.Tests
                 transfer(list, record.id.Value);
 
                 Assert.Equal(SQLiteDB.ForwardStatus.Success, SQLiteDB.SelectRecordById(record.id.Value).forwardStatus);
-                Assert.Equal((int)SQLiteDB.ForwardStatus.Success, rowStatus(list, record.id.Value));
+                Assert.Equal((int)SQLiteDB.ForwardStatus.Success, TestData.Row(list, record.id.Value).Cells[12].Value);
             }
             using (var archive = ZipFile.Read(zip))
             {
