@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the stand-in for the upload server (server.py) in the background on 127.0.0.1:443.
-# Makes a CA and a certificate for IP 127.0.0.1 with openssl on first use, trusts the CA for
-# Mono (update-ca-certificates and cert-sync; needs root), and writes the pid beside them.
+# Makes a CA and a certificate for IP 127.0.0.1 with openssl on first use, trusts that CA for
+# Mono (update-ca-certificates and cert-sync; needs root) unless it is already the trusted one,
+# and writes the pid beside them.
 # State (certificates, pid, log, uploads/) lives in $TELNEZO_SERVER_DIR, outside the checkout.
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
@@ -15,7 +16,10 @@ if [ ! -f server.crt ]; then
     printf 'subjectAltName=IP:127.0.0.1\nbasicConstraints=CA:FALSE\nextendedKeyUsage=serverAuth\n' > server.ext
     openssl x509 -req -in server.csr -CA ca.crt -CAkey ca.key -CAcreateserial -days 3650 \
         -extfile server.ext -out server.crt 2>/dev/null
-    cp ca.crt /usr/local/share/ca-certificates/telnezo-stand-in-ca.crt
+fi
+trusted=/usr/local/share/ca-certificates/telnezo-stand-in-ca.crt
+if ! cmp -s ca.crt "$trusted"; then
+    cp ca.crt "$trusted"
     update-ca-certificates >/dev/null 2>&1
     cert-sync --quiet /etc/ssl/certs/ca-certificates.crt
 fi
