@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Threading;
 using Ionic.Zip;
 using Xunit;
@@ -166,8 +165,7 @@ namespace TelneZo.Tests
             Assert.True(upload.CreateZipFile());
 
             Assert.Equal("1002_C9_0_20260708091011_20260708091013_0000.wav.zip", upload.ZipFileName);
-            Assert.Equal(BitConverter.ToString(SHA1.Create().ComputeHash(File.ReadAllBytes(upload.ZipFile))).Replace("-", "").ToLower(),
-                         upload.ZipHash);
+            Assert.Equal(TestData.Sha1(upload.ZipFile), upload.ZipHash);
             using (var zip = ZipFile.Read(upload.ZipFile))
             {
                 Assert.Equal(new[] { "1002_C9_0_20260708091011_20260708091013_0000.txt", "1002_C9_0_20260708091011_20260708091013_0000.wav" },

@@ -130,6 +130,12 @@ namespace TelneZo.Tests
             return Control<DataGridView>(list, "recordList").Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[13].Value == id);
         }
 
+        /// <summary>A file's SHA-1 as lowercase hex, the form the hash check compares.</summary>
+        public static string Sha1(string path)
+        {
+            return BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(File.ReadAllBytes(path))).Replace("-", "").ToLower();
+        }
+
         public static T Control<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];

@@ -134,7 +134,7 @@ namespace TelneZo.Tests
             TestData.UseTerminal("1002");
             string zip = Path.Combine(TestData.Folder, "hashcheck.wav.zip");
             File.WriteAllText(zip, "録音データ");
-            string hash = BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(File.ReadAllBytes(zip))).Replace("-", "").ToLower();
+            string hash = TestData.Sha1(zip);
             Assert.Equal(HttpResult.success, Http.UploadFile(zip));
 
             Assert.Equal(HttpResult.success, Http.CallHashChkAPI("hashcheck.wav.zip", hash));
