@@ -1217,8 +1217,8 @@ namespace TelneZo
                 {
                     row.DefaultCellStyle.BackColor = normalSelectionColor;
                     row.DefaultCellStyle.SelectionBackColor = normalSelectionColor;
-                    //録音中
-                    if ((int)row.Cells[colIndexHiddenRecordStatus].Value == (int)SQLiteDB.RecordStatus.Recording)
+                    //録音未完了
+                    if ((int)row.Cells[colIndexHiddenRecordStatus].Value != (int)SQLiteDB.RecordStatus.Recorded)
                     {
                         row.DefaultCellStyle.BackColor = errorSelectionColor;
                         row.DefaultCellStyle.SelectionBackColor = errorSelectionColor;
