@@ -138,6 +138,7 @@ namespace TelneZo
                     "User-Agent: {1}\r\n" +
                     "Host: {2}\r\n" +
                     "Content-Length: {3}\r\n" +
+                    "Connection: close\r\n" +
                     "Content-Type: application/x-www-form-urlencoded\r\n\r\n" + body,
                     initURL,
                     getUserAgent(),
@@ -152,9 +153,8 @@ namespace TelneZo
                 byte[] buf = new byte[1024];
                 int size = -1;
                 do {
-                    // No Connection: close is sent, so with HTTP/1.1 keep-alive the server may
-                    // hold the socket open. The loop then ends by read timeout, and IOException is
-                    // treated as a timeout even if data already arrived.
+                    // Connection: close is sent, so the server closes the socket after its answer
+                    // and the loop ends there; IOException means the read timed out.
                     size = sslStream.Read(buf, 0, buf.Length);
                     // Decoding each 1024-byte chunk separately is correct only for ASCII; a
                     // multi-byte UTF-8 character split across chunks would be garbled.
@@ -237,6 +237,7 @@ namespace TelneZo
                     "Host: {2}\r\n" +
                     "Authorization: Basic {3}\r\n" +
                     "Content-Length: {4}\r\n" +
+                    "Connection: close\r\n" +
                     "Content-Type: application/x-www-form-urlencoded\r\n\r\n" + body,
                     confirmSendURL,
                     getUserAgent(),
@@ -333,9 +334,8 @@ namespace TelneZo
 
                 sslStream = new SslStream(client.GetStream(),
                     false, new RemoteCertificateValidationCallback(onRemoteCertificateValidationCallback));
-                // The read timeout also ends the read loop when the server keeps the connection
-                // open, so a kept-alive reply here can add up to 300 seconds before the method
-                // returns.
+                // The server closes the connection after its answer (Connection: close), which ends
+                // the read loop; the long timeout only covers a slow answer.
                 sslStream.ReadTimeout = timeoutHashchkResponse;
                 sslStream.WriteTimeout = timeoutResponse;
                 sslStream.AuthenticateAsClient(Settings.ServerIp);
@@ -350,6 +350,7 @@ namespace TelneZo
                     "Host: {2}\r\n" +
                     "Authorization: Basic {3}\r\n" +
                     "Content-Length: {4}\r\n" +
+                    "Connection: close\r\n" +
                     "Content-Type: application/x-www-form-urlencoded\r\n\r\n" + body,
                     chkURL,
                     getUserAgent(),
@@ -469,7 +470,13 @@ namespace TelneZo
                 reqStrm.Close();
 
                 // HttpWebResponseの取得
-                httpWebRes = (HttpWebResponse)request.GetResponse();
+                try {
+                    httpWebRes = (HttpWebResponse)request.GetResponse();
+                }
+                catch (WebException e) when (e.Response is HttpWebResponse) {
+                    // An error status such as 401 arrives as a WebException carrying the response.
+                    httpWebRes = (HttpWebResponse)e.Response;
+                }
 
                 switch (httpWebRes.StatusCode) {
                     case HttpStatusCode.OK:

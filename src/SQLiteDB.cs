@@ -1072,9 +1072,9 @@ namespace TelneZo
                         rec.recordStatus = (RecordStatus)sdr.GetInt32(colIndexRecordStatus);   // 録音ステータス（レコード番号）0:未録音、1:録音中、2:録音済
                         rec.forwardStatus = (ForwardStatus)sdr.GetInt32(colIndexForwardStatus);   // 転送ステータス（レコード番号）0:未転送、1:転送中、2:転送済み
                         rec.fileName = (string)changeToNull(sdr[colIndexFileName]);   // ファイル名
-                        // forwardError and the output flag are not read here, so they stay null in
-                        // the result.
                         rec.fileSize = (long?)changeToNull(sdr[colIndexFileSize]);   // ファイルサイズ
+                        rec.forwardError = getForwardError(sdr[colIndexForwardError]);   // 転送エラー
+                        rec.forwardErrorOutputFlag = getForwardErrorOutputFlag(sdr[colIndexForwardErrorOutputFlag]);   // 転送エラーフラグ
                     }
                 }
             }

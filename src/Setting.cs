@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace TelneZo
@@ -48,7 +49,7 @@ namespace TelneZo
                 {
                     try
                     {
-                        BinaryFormatter hBinFormatter = new BinaryFormatter();
+                        BinaryFormatter hBinFormatter = new BinaryFormatter { Binder = new SettingsBinder() };
                         using (FileStream hFileStream = new FileStream(settingFile, FileMode.Open))
                         {
                             Settings = (ApplicationSettings)hBinFormatter.Deserialize(hFileStream);
@@ -58,7 +59,7 @@ namespace TelneZo
                     {
                         if (File.Exists(bakFile))
                         {
-                            BinaryFormatter hBinFormatter = new BinaryFormatter();
+                            BinaryFormatter hBinFormatter = new BinaryFormatter { Binder = new SettingsBinder() };
                             using (FileStream hFileStream = new FileStream(bakFile, FileMode.Open))
                             {
                                 Settings = (ApplicationSettings)hBinFormatter.Deserialize(hFileStream);
@@ -73,7 +74,7 @@ namespace TelneZo
                 }
                 else if (File.Exists(bakFile))
                 {
-                    BinaryFormatter hBinFormatter = new BinaryFormatter();
+                    BinaryFormatter hBinFormatter = new BinaryFormatter { Binder = new SettingsBinder() };
                     using (FileStream hFileStream = new FileStream(bakFile, FileMode.Open))
                     {
                         Settings = (ApplicationSettings)hBinFormatter.Deserialize(hFileStream);
@@ -120,5 +121,18 @@ namespace TelneZo
         }
 
         #endregion
+
+        /// <summary>
+        /// 設定ファイルから読み込む型を設定クラスとその座標に限る
+        /// </summary>
+        private class SettingsBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(ApplicationSettings).FullName) { return typeof(ApplicationSettings); }
+                if (typeName == typeof(System.Drawing.Point).FullName) { return typeof(System.Drawing.Point); }
+                throw new SerializationException(typeName);
+            }
+        }
     }
 }

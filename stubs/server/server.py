@@ -4,7 +4,8 @@
 It serves the four paths Http.cs names, on the address and port given, with the certificate
 made by start.sh. Terminals come from terminals.json beside this file, read anew on every
 request; uploads are stored in the data folder given. Every answer is HTTP/1.1 with
-Content-Length and Connection: close, and the socket is closed after it.
+Content-Length. As an HTTP/1.1 server does, it keeps the connection open for the next request
+unless the request says Connection: close; then the answer says so too and the socket is closed.
 
 Result codes, as Http.cs names them: 0000 normal, 9000 SHA-1 mismatch, 9100 terminal not
 registered, 9101 other authorisation failure (the terminal is suspended), 9102 identification
@@ -41,12 +42,14 @@ def terminal_code(terminal, identification, agent):
 
 class Handler(BaseHTTPRequestHandler):
     protocol_version = "HTTP/1.1"
+    timeout = 75  # seconds a kept-alive connection may stay idle
 
     def answer(self, status, body=b"", content_type="text/plain"):
         self.send_response(status)
         self.send_header("Content-Type", content_type)
         self.send_header("Content-Length", str(len(body)))
-        self.send_header("Connection", "close")
+        if self.close_connection:
+            self.send_header("Connection", "close")
         self.end_headers()
         self.wfile.write(body)
 

@@ -148,6 +148,7 @@ namespace TelneZo.Tests
             Assert.Equal(HttpResult.errorNetwork, Http.CallHashChkAPI("hashcheck.wav.zip", hash));   // 9101
             Setting.Settings.BasicAuthPassword = "wrong";
             Assert.Equal(HttpResult.errorAuth, Http.CallHashChkAPI("hashcheck.wav.zip", hash));   // 401
+            Assert.Equal(HttpResult.errorAuth, Http.UploadFile(zip));   // 401
         }
     }
 }
