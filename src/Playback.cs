@@ -125,6 +125,7 @@ namespace TelneZo
                     if (e.Result == NAudio.MmResult.BadDeviceId) // スピーカー無
                     {
                         Messages.Show(Messages.Error.WS002_NotPlaybackSpeakerDisconnected);
+                        PlaybackStoped(new EventArgs());
                     }
                     else
                     {
@@ -200,16 +201,17 @@ namespace TelneZo
 
         public void Dispose()
         {
-            if (reader != null)
-            {
-                reader.Dispose();
-                reader = null;
-            }
-
+            // The output device is stopped first, so it reads no more from the reader.
             if (waveOut != null)
             {
                 waveOut.Dispose();
                 waveOut = null;
+            }
+
+            if (reader != null)
+            {
+                reader.Dispose();
+                reader = null;
             }
         }
 
@@ -319,8 +321,9 @@ namespace TelneZo
         {
             if (reader != null)
             {
-                // The cast assumes every playback exception is an MmException.
-                if (e.Exception != null && ((NAudio.MmException)e.Exception).Result == NAudio.MmResult.NoDriver) // スピーカー無
+                // Only a device error can mean a missing speaker; other exceptions end the playback
+                // like a normal stop.
+                if (e.Exception is NAudio.MmException && ((NAudio.MmException)e.Exception).Result == NAudio.MmResult.NoDriver) // スピーカー無
                 {
                     Messages.Show(Messages.Error.WS002_StopPlaybackSpeakerDisconnected);
                     waveOut.Dispose();

@@ -168,6 +168,11 @@ namespace TelneZo
             var startDate = DateTime.Now;
             outputFilename = GetFileName(startDate);
 
+            // The capture of an earlier recording is released before a new one is made.
+            if (waveIn != null)
+            {
+                waveIn.Dispose();
+            }
             waveIn = CreateWaveInDevice();
 
             // ファイルストリームを作成
@@ -317,6 +322,7 @@ namespace TelneZo
             }
 
             FinalizeWaveFile();
+            isRecording = false;
 
             // The length is read back from the closed file, so the returned time matches what was
             // actually written.
@@ -363,9 +369,9 @@ namespace TelneZo
             }
 
             if (Settings.SoundQuality == SoundQuality.G711Mlaw)
-                return (int)(size / (bitRateMlaw * (int)Settings.RecordingMode * Math.Pow(2, 10) * 2));
+                return (int)(size / (bitRateMlaw * (int)Settings.RecordingMode * Math.Pow(2, 10)));
             else
-                return (int)(size / (bitRateLinear * (int)Settings.RecordingMode * Math.Pow(2, 10) * 2));
+                return (int)(size / (bitRateLinear * (int)Settings.RecordingMode * Math.Pow(2, 10)));
         }
 
         public bool checkSetDevice()
@@ -422,6 +428,7 @@ namespace TelneZo
                     if (this.waveInDummy != null)
                     {
                         this.waveInDummy.StopRecording();
+                        this.waveInDummy.Dispose();
                     }
 
                     this.waveInDummy = new WaveIn();

@@ -79,13 +79,13 @@ namespace TelneZo.Tests
         public void RecordableSecondsFollowQualityAndMode()
         {
             Assert.Equal(0, Recording.getRecordableSeconds(-1));
-            // mu-law mono takes 16 KiB a second, linear PCM stereo 128 KiB
-            Assert.Equal(1, Recording.getRecordableSeconds(16384));
-            Assert.Equal(0, Recording.getRecordableSeconds(16383));
+            // mu-law mono takes 8 KiB a second, linear PCM stereo 64 KiB
+            Assert.Equal(1, Recording.getRecordableSeconds(8192));
+            Assert.Equal(0, Recording.getRecordableSeconds(8191));
             Setting.Settings.SoundQuality = SoundQuality.LinearPCM;
             Setting.Settings.RecordingMode = RecordingMode.Stereo;
-            Assert.Equal(1, Recording.getRecordableSeconds(131072));
-            Assert.Equal(0, Recording.getRecordableSeconds(131071));
+            Assert.Equal(1, Recording.getRecordableSeconds(65536));
+            Assert.Equal(0, Recording.getRecordableSeconds(65535));
         }
 
         // job 5
@@ -105,6 +105,9 @@ namespace TelneZo.Tests
 
                 playback.SetCurrentTime(TimeSpan.FromSeconds(playback.TotalTime + 5));
                 Assert.InRange(playback.GetCurrentTime().TotalSeconds, playback.TotalTime + 4.99, playback.TotalTime + 6);
+
+                // a stop for a read failure, not a device error, is taken as a plain stop
+                TestData.Call(playback, "onPlaybackStopped", null, new StoppedEventArgs(new IOException("read failed")));
             }
         }
     }
