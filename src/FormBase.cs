@@ -40,24 +40,24 @@ namespace TelneZo {
             var newLoc = Location;
 
             //画面下
-            if (Screen.GetWorkingArea(this).Height < Location.Y + Height)
+            if (Screen.GetWorkingArea(this).Bottom < Location.Y + Height)
             {
-                // If the form is taller than the working area, its top is pinned to 0 instead of
-                // going negative. E.g. a working area of 700 and a height of 800 gives Y 0.
+                // If the form is taller than the working area, its top is pinned to the area's top
+                // instead. E.g. a working area from 0 to 700 and a height of 800 gives Y 0.
                 if (Screen.GetWorkingArea(this).Height - Height < 0)
-                    newLoc.Y = 0;
+                    newLoc.Y = Screen.GetWorkingArea(this).Top;
                 else
-                    newLoc.Y = Screen.GetWorkingArea(this).Height - Height;
+                    newLoc.Y = Screen.GetWorkingArea(this).Bottom - Height;
             }
 
             //画面右
-            if (Screen.GetWorkingArea(this).Width < Location.X + Width) {
-                // Same rule for width: with a working area of 1000 and a width of 300, X is
+            if (Screen.GetWorkingArea(this).Right < Location.X + Width) {
+                // Same rule for width: with a working area from 0 to 1000 and a width of 300, X is
                 // clamped to 700.
                 if (Screen.GetWorkingArea(this).Width - Width < 0)
-                    newLoc.X = 0;
+                    newLoc.X = Screen.GetWorkingArea(this).Left;
                 else
-                    newLoc.X = Screen.GetWorkingArea(this).Width - Width;
+                    newLoc.X = Screen.GetWorkingArea(this).Right - Width;
             }
             
             //フォームを移動

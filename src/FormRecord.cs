@@ -62,6 +62,7 @@ namespace TelneZo
         private SQLiteDB.TableRecord record;
 
         private DateTime startDate;
+        private IntPtr powerSettingNotification;
 
         const String titleNew = "新規録音";
         const String titleRecorded = "録音情報編集";
@@ -76,8 +77,9 @@ namespace TelneZo
             SystemEvents.PowerModeChanged += SystemEvents_PowerModeChanged;
 
             // Registration needs this.Handle, so reading the handle here creates the window.
-            // Notifications then arrive as WM_POWERBROADCAST in WndProc.
-            RegisterPowerSettingNotification(this.Handle, ref GUID_CONSOLE_DISPLAY_STATE, 0);
+            // Notifications then arrive as WM_POWERBROADCAST in WndProc until FormClosing
+            // unregisters them.
+            powerSettingNotification = RegisterPowerSettingNotification(this.Handle, ref GUID_CONSOLE_DISPLAY_STATE, 0);
 
         }
 
@@ -229,6 +231,7 @@ namespace TelneZo
             // SystemEvents is static and would otherwise keep a reference to this form after it
             // closes.
             SystemEvents.PowerModeChanged -= SystemEvents_PowerModeChanged;
+            UnregisterPowerSettingNotification(powerSettingNotification);
         }
 
         private void FormRecord_SizeChanged(object sender, EventArgs e)
@@ -347,7 +350,7 @@ namespace TelneZo
                     record.forwardStatus = SQLiteDB.ForwardStatus.Forwarding;
                     SQLiteDB.UpdateRecord(record);
                 }
-                Cursor.Current = Cursors.WaitCursor;
+                Cursor.Current = Cursors.Default;
             }
 
             Close();
@@ -632,7 +635,7 @@ namespace TelneZo
             isSliderDrag = true;
             // Pausing a stopped engine is skipped. Only a running or paused engine has its timer
             // and meters reset here.
-            if (playback.GetPlaybackState() != NAudio.Wave.PlaybackState.Stopped)
+            if (playback != null && playback.GetPlaybackState() != NAudio.Wave.PlaybackState.Stopped)
             {
                 playTimer.Stop();
                 playLeftLevelMeter.Value = 0;

@@ -535,6 +535,12 @@ namespace TelneZo
         /// <param name="Status"></param>
         public void ChangeRowForwardStatus(long RecordId, SQLiteDB.ForwardStatus Status)
         {
+            //転送処理のスレッドからは画面のスレッドで実行（並べ替えを含むため）
+            if (recordList.InvokeRequired)
+            {
+                Invoke(new Action<long, SQLiteDB.ForwardStatus>(ChangeRowForwardStatus), RecordId, Status);
+                return;
+            }
             for (int row = 0; row < recordList.Rows.Count; row++)
             {
                 if ((long)recordList[colIndexHiddenRecordId, row].Value == RecordId)
@@ -542,7 +548,7 @@ namespace TelneZo
                     recordList[colIndexForwardStatus, row].Value = getForwardStatusIcon(SQLiteDB.RecordStatus.Recorded, Status);
                     recordList[colIndexHiddenForwardStatus, row].Value = (int)Status;
                     recordList[colIndexHiddenForwardStatusSort, row].Value = getForwardStatusSort(Status, SQLiteDB.RecordStatus.Recorded);
-                    return;
+                    break;
                 }
             }
             recordList.Sort(recordList.SortedColumn, recordList.SortOrder == SortOrder.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending);
@@ -1375,7 +1381,7 @@ namespace TelneZo
             {
                 if (row.Cells[colIndexCheckbox].Value is bool && (bool)row.Cells[colIndexCheckbox].Value)
                 {
-                    result += (long)(row.Cells[colIndexHiddenFileSize].Value ?? 0);
+                    result += (long)(row.Cells[colIndexHiddenFileSize].Value ?? 0L);
                 }
             }
             return DisplayFormat.Size(result);
@@ -1443,7 +1449,7 @@ namespace TelneZo
                 {
                     if (!File.Exists(Path.Combine(Setting.DataPath, item.fileName)))
                     {
-                        if (item.startDate != null)
+                        if (item.startDate != null && item.endDate != null)
                         {
                             string waveFileName = UploadFile.GetWaveFileName(item.customerNo
                                                                             , ((DateTime)item.startDate).ToString("yyyyMMddHHmmss")

@@ -59,7 +59,11 @@ namespace TelneZo
                 if (imageDisabled != null)
                 {
                     // Each non-null assignment creates a new PictureBox and adds it to the parent;
-                    // the earlier one is left in the parent's controls.
+                    // the earlier one is disposed, which also takes it out of the parent's controls.
+                    if (disabledPicture != null)
+                    {
+                        disabledPicture.Dispose();
+                    }
                     disabledPicture = new PictureBox();
                     disabledPicture.Name = "disabledPicture";
                     // Placed in parent coordinates, offset by ImageMove pixels; Location and Size
@@ -71,8 +75,7 @@ namespace TelneZo
                     disabledPicture.SizeMode = PictureBoxSizeMode.CenterImage;
                     disabledPicture.Image = imageDisabled;
                     disabledPicture.Visible = false;
-                    // When the button has no parent yet, the picture is never added to a form and
-                    // stays invisible.
+                    // When the button has no parent yet, OnParentChanged adds the picture later.
                     if (this.Parent != null)
                     {
                         this.Parent.Controls.Add(disabledPicture);
@@ -110,6 +113,18 @@ namespace TelneZo
         {
             Image = imagedefault;
             base.OnMouseLeave(e);
+        }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+
+            // 無効時画像が親の設定前に指定された場合はここで親に追加
+            if (disabledPicture != null && this.Parent != null && disabledPicture.Parent != this.Parent)
+            {
+                this.Parent.Controls.Add(disabledPicture);
+                disabledPicture.BringToFront();
+            }
         }
 
         protected override void OnEnabledChanged(EventArgs e)

@@ -312,9 +312,9 @@ namespace TelneZo
             RIGHTUP = 0x0010,
             MIDDLEDOWN = 0x0020,
             MIDDLEUP = 0x0040,
-            WHEEL = 0x0080,
-            XDOWN = 0x0100,
-            XUP = 0x0200,
+            WHEEL = 0x0800,
+            XDOWN = 0x0080,
+            XUP = 0x0100,
             ABSOLUTE = 0x8000
         }
 
@@ -339,5 +339,8 @@ namespace TelneZo
           IntPtr hRecipient,
           ref Guid PowerSettingGuid,
           Int32 Flags);
+
+        [DllImport("user32.dll", SetLastError = true)]
+        public static extern bool UnregisterPowerSettingNotification(IntPtr Handle);
     }
 }

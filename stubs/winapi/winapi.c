@@ -12,6 +12,7 @@ int ShowWindowAsync(void *hwnd, int cmd) { return 1; }
 int IsIconic(void *hwnd) { return 0; }
 unsigned int SendInput(unsigned int count, void *inputs, int size) { return count; }
 void *RegisterPowerSettingNotification(void *recipient, void *guid, int32_t flags) { return (void *)1; }
+int UnregisterPowerSettingNotification(void *handle) { return 1; }
 
 /* kernel32 */
 unsigned int SetThreadExecutionState(unsigned int flags) { return flags; }

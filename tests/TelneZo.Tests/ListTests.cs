@@ -32,6 +32,11 @@ namespace TelneZo.Tests
             };
             TestData.WriteWave(unfinished.fileName, 2.5);
             unfinished.id = SQLiteDB.InsertRecord(unfinished);
+            // an interrupted recording whose file is gone stays as it is
+            var lost = unfinished;
+            lost.startDate = start.AddHours(2);
+            lost.fileName = Recording.GetFileName(start.AddHours(2));
+            lost.id = SQLiteDB.InsertRecord(lost);
             string[] strays = { "stray.wav", "old.wav.zip", "memo.txt", "upload.tmp" };
             foreach (var name in strays)
             {
@@ -48,7 +53,7 @@ namespace TelneZo.Tests
                 Assert.Equal(TimeSpan.FromSeconds(3), completed.recordTime);
                 Assert.Equal(start.AddHours(1).AddSeconds(3), completed.endDate);
                 Assert.Equal(new FileInfo(Path.Combine(TestData.Folder, unfinished.fileName)).Length, completed.fileSize);
-                Assert.Empty(SQLiteDB.SelectRecordByRecordIncomplete());
+                Assert.Equal(new[] { lost.id }, SQLiteDB.SelectRecordByRecordIncomplete().Select(r => r.id));
 
                 Assert.Equal(new[] { interrupted.fileName, unfinished.fileName }.OrderBy(n => n),
                              Directory.GetFiles(TestData.Folder).Select(Path.GetFileName).OrderBy(n => n));

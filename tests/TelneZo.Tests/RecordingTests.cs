@@ -110,5 +110,18 @@ namespace TelneZo.Tests
                 TestData.Call(playback, "onPlaybackStopped", null, new StoppedEventArgs(new IOException("read failed")));
             }
         }
+
+        // job 5: the slider with no playback open, as for a recording whose file is missing
+        // (opening that form shows a modal message first, so the form is not shown here)
+        [Fact]
+        public void DraggingTheSliderWithoutPlaybackDoesNothing()
+        {
+            using (var list = TestData.NewRecordList())
+            using (var form = new FormRecord(list))
+            {
+                TestData.Call(form, "playSlider_SlideDragStart", null, EventArgs.Empty);
+                TestData.Call(form, "playSlider_SlideDragEnd", null, EventArgs.Empty);
+            }
+        }
     }
 }

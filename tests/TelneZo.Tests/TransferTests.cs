@@ -71,6 +71,20 @@ namespace TelneZo.Tests
             }
         }
 
+        // job 7: the size the transfer asks about counts the checked rows, one without a size too
+        [Fact]
+        public void TransferSizeCountsTheCheckedRows()
+        {
+            var record = TestData.Recorded(start, 2);
+            long unrecorded = SQLiteDB.InsertRecord(new SQLiteDB.TableRecord());
+            using (var list = TestData.Shown(TestData.NewRecordList()))
+            {
+                TestData.Row(list, record.id.Value).Cells[0].Value = true;
+                TestData.Row(list, unrecorded).Cells[0].Value = true;
+                Assert.Equal(DisplayFormat.Size(record.fileSize), TestData.Call(list, "getForwardSize"));
+            }
+        }
+
         // job 9
         [Fact]
         public void SettingsFetchStoresTheTerminal()
