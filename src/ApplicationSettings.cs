@@ -36,7 +36,7 @@ namespace TelneZo {
         /// Enum values are held as ints and cast back without range checks, so any stored number
         /// comes out as that raw enum value.
         /// </summary>
-        private int recordingMode = 1;
+        private int recordingMode = (int)RecordingMode.Monaural;
         public RecordingMode RecordingMode {
             get {
                 return (RecordingMode)recordingMode;
@@ -47,7 +47,7 @@ namespace TelneZo {
             }
         }
 
-        private int soundQuality = 1;
+        private int soundQuality = (int)SoundQuality.G711Mlaw;
         public SoundQuality SoundQuality {
             get {
                 return (SoundQuality)soundQuality;
@@ -58,7 +58,7 @@ namespace TelneZo {
             }
         }
 
-        private int forwardMode = 1;
+        private int forwardMode = (int)ForwardMode.Manual;
         public ForwardMode ForwardMode {
             get {
                 return (ForwardMode)forwardMode;
@@ -70,9 +70,9 @@ namespace TelneZo {
         }
 
         /// <summary>
-        /// Defaults to DeleteMethod value 2, unlike the other modes, which default to 1.
+        /// Defaults to Manual, unlike the other modes, which default to their first value.
         /// </summary>
-        private int fileDeleteMethod = 2;
+        private int fileDeleteMethod = (int)DeleteMethod.Manual;
         public DeleteMethod FileDeleteMethod {
             get {
                 return (DeleteMethod)fileDeleteMethod;

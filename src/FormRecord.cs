@@ -79,7 +79,7 @@ namespace TelneZo
             // Registration needs this.Handle, so reading the handle here creates the window.
             // Notifications then arrive as WM_POWERBROADCAST in WndProc until FormClosing
             // unregisters them.
-            powerSettingNotification = RegisterPowerSettingNotification(this.Handle, ref GUID_CONSOLE_DISPLAY_STATE, 0);
+            powerSettingNotification = RegisterPowerSettingNotification(this.Handle, ref GUID_CONSOLE_DISPLAY_STATE, DEVICE_NOTIFY_WINDOW_HANDLE);
 
         }
 
@@ -99,10 +99,6 @@ namespace TelneZo
 
         protected override void WndProc(ref Message m)
         {
-            const int WM_POWERBROADCAST = 0x218;
-            const int PBT_POWERSETTINGCHANGE = 0x8013;
-            
-
             // Only handled while recording. GUID_CONSOLE_DISPLAY_STATE notifications come from the
             // RegisterPowerSettingNotification call in the constructor.
             if (formStatus == status.Recording && m.Msg == WM_POWERBROADCAST && m.WParam.ToInt32() == PBT_POWERSETTINGCHANGE)
@@ -437,9 +433,8 @@ namespace TelneZo
 
         private void recordButton_Click(object sender, EventArgs e)
         {
-            // 104857600 bytes is 100 MiB (100 × 1024 × 1024). Recording will not start with less
-            // free space than that.
-            if (drive.AvailableFreeSpace < 104857600)
+            // Recording will not start with less free space than keepFreeSpace (100 MiB).
+            if (drive.AvailableFreeSpace < Recording.keepFreeSpace)
             {
                 Messages.Show(Messages.Error.WS002_NotRecordNoFreeSpace);
                 return;
@@ -1091,7 +1086,7 @@ namespace TelneZo
                                                   IntPtr.Zero, 0,
                                                   out szPowerCapabilities,
                                                   Marshal.SizeOf(typeof(SYSTEM_POWER_CAPABILITIES)));
-            if (result != 0) { return false; }
+            if (result != STATUS_SUCCESS) { return false; }
 
             if (!szPowerCapabilities.AoAc) { return false; }
             

@@ -71,10 +71,10 @@ namespace TelneZo
         {
             InitializeComponent();
 
-            System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel("FentebexTelneZoFTFMW10"),false);
+            System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel(Program.IPCPortName),false);
             pipc = new RemoteTranceObject.ProcessIPC();
             pipc.OnTrance += new RemoteTranceObject.ProcessIPC.CallEventHandler(ProcessIPC_DataTrance);
-            System.Runtime.Remoting.RemotingServices.Marshal(pipc, "message", typeof(RemoteTranceObject.ProcessIPC));
+            System.Runtime.Remoting.RemotingServices.Marshal(pipc, Program.IPCDataName, typeof(RemoteTranceObject.ProcessIPC));
 
             Setting.Read();
             SQLiteDB.ConnectionOpen();
@@ -217,7 +217,7 @@ namespace TelneZo
             //空き容量
             DriveInfo cDrive = new DriveInfo(Path.GetPathRoot(Setting.DataPath));
             //空き容量不足
-            if (cDrive.AvailableFreeSpace < 104857600L)
+            if (cDrive.AvailableFreeSpace < Recording.keepFreeSpace)
             {
                 Messages.Show(Messages.Error.WS002_NotRecordNoFreeSpace);
                 return;
@@ -357,9 +357,9 @@ namespace TelneZo
             int row = -1;
             foreach (DataGridViewRow item in recordList.Rows)
             {
-                if (item.Cells[0].Value is bool)
+                if (item.Cells[colIndexCheckbox].Value is bool)
                 {
-                    if ((bool)item.Cells[0].Value)
+                    if ((bool)item.Cells[colIndexCheckbox].Value)
                     {
                         row = item.Index;
                         break;
@@ -590,14 +590,14 @@ namespace TelneZo
             {
                 if (Array.IndexOf(selectionOld, (long)recordList[colIndexHiddenRecordId, i].Value) < 0)
                 {
-                    recordList[0, i].Value = false;
+                    recordList[colIndexCheckbox, i].Value = false;
                     recordList.Rows[i].Selected = false;
                     recordList.Rows[i].DefaultCellStyle.BackColor = normalColor;
                     recordList.Rows[i].DefaultCellStyle.SelectionBackColor = normalColor;
                 }
                 else
                 {
-                    recordList[0, i].Value = true;
+                    recordList[colIndexCheckbox, i].Value = true;
                     recordList.Rows[i].Selected = true;
                     recordList.Rows[i].DefaultCellStyle.BackColor = normalSelectionColor;
                     recordList.Rows[i].DefaultCellStyle.SelectionBackColor = normalSelectionColor;
@@ -632,14 +632,14 @@ namespace TelneZo
                 {
                     if (Array.IndexOf(selectionOld, (long)recordList[colIndexHiddenRecordId, i].Value) < 0)
                     {
-                        recordList[0, i].Value = false;
+                        recordList[colIndexCheckbox, i].Value = false;
                         recordList.Rows[i].Selected = false;
                         recordList.Rows[i].DefaultCellStyle.BackColor = normalColor;
                         recordList.Rows[i].DefaultCellStyle.SelectionBackColor = normalColor;
                     }
                     else
                     {
-                        recordList[0, i].Value = true;
+                        recordList[colIndexCheckbox, i].Value = true;
                         recordList.Rows[i].Selected = true;
                         recordList.Rows[i].DefaultCellStyle.BackColor = normalSelectionColor;
                         recordList.Rows[i].DefaultCellStyle.SelectionBackColor = normalSelectionColor;
@@ -1111,7 +1111,7 @@ namespace TelneZo
             int result = 0;
             foreach (DataGridViewRow row in recordList.Rows)
             {
-                if (row.Cells[0].Value is bool&&(bool)row.Cells[0].Value)
+                if (row.Cells[colIndexCheckbox].Value is bool&&(bool)row.Cells[colIndexCheckbox].Value)
                 {
                     result++;
                 }
@@ -1127,7 +1127,7 @@ namespace TelneZo
             int index = 0;
             for (int row = 0; row < recordList.Rows.Count; row++)
             {
-                if (recordList[0, row].Value is bool && (bool)recordList[0, row].Value)
+                if (recordList[colIndexCheckbox, row].Value is bool && (bool)recordList[colIndexCheckbox, row].Value)
                 {
                     result[index] = (long)recordList[colIndexHiddenRecordId, row].Value;
                     index++;
@@ -1301,7 +1301,7 @@ namespace TelneZo
             for (int row = recordList.Rows.Count - 1; row >= 0; row--)
             {
                 //削除対象の場合
-                if (recordList[0, row].Value is bool && (bool)recordList[0, row].Value)
+                if (recordList[colIndexCheckbox, row].Value is bool && (bool)recordList[colIndexCheckbox, row].Value)
                 {
                     long RecordId = (long)recordList[colIndexHiddenRecordId, row].Value;
 

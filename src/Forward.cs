@@ -96,9 +96,9 @@ namespace TelneZo
         //転送結果 DBと一覧更新
         private void SetForwardStatus(HttpResult result, string fileName)
         {
-            // With FileDeleteMethod 0, a successful send removes the database row, the audio file
+            // With AfterAutomatic, a successful send removes the database row, the audio file
             // and the list row rather than marking the record sent.
-            if (result == HttpResult.success && Setting.Settings.FileDeleteMethod == 0)
+            if (result == HttpResult.success && Setting.Settings.FileDeleteMethod == DeleteMethod.AfterAutomatic)
             {
                 //録音データ削除
                 SQLiteDB.DeleteRecord(recordId);
