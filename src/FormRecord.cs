@@ -763,7 +763,7 @@ namespace TelneZo
             // minus start then always equals the stored recordTime.
             record.endDate = record.startDate + recordTime;
             record.recordTime = record.endDate.Value.Subtract((DateTime)record.startDate);
-            record.fileSize = UploadFile.GetFileSize(record.fileName); ;
+            record.fileSize = UploadFile.GetFileSize(record.fileName);
             SQLiteDB.UpdateRecord(record);
             // A new Playback is made here so the play panel can replay the file just written
             // without reopening the form.
@@ -790,8 +790,7 @@ namespace TelneZo
             isOwnerInsert = true;
             if (recordId != null)
             {
-                // The id is cast to int for the lookup.
-                record = SQLiteDB.SelectRecordById((int)recordId);
+                record = SQLiteDB.SelectRecordById(recordId.Value);
                 isOwnerInsert = false;
                 // A null id means no row was found.
                 if (record.id != null)

@@ -701,9 +701,7 @@ namespace TelneZo
         /// <returns></returns>
         private string getForwardStatusSort(SQLiteDB.ForwardStatus ForwardStatus, SQLiteDB.RecordStatus RecordStatus)
         {
-            string result;
-            result = ((int)ForwardStatus).ToString() + ((int)RecordStatus).ToString();
-            return result;
+            return ((int)ForwardStatus).ToString() + ((int)RecordStatus).ToString();
         }
 
         /// <summary>

@@ -284,7 +284,7 @@ namespace TelneZo
             Regex reg = new Regex("HTTP/1\\.1\\s(\\d+)\\s");
             // tmp[0] holds the status line and headers; when the response is empty, matching an
             // empty string keeps Match from failing.
-            Match m = reg.Match(tmp.Length > 0 ? tmp[0].ToString() : "");
+            Match m = reg.Match(tmp.Length > 0 ? tmp[0] : "");
             if (m.Success) {
                 // レスポンスコードを判定
                 if (m.Groups[1].Value == ((int)HttpStatusCode.Unauthorized).ToString()) {
@@ -395,7 +395,7 @@ namespace TelneZo
             // Splitの仕様で、空文字列は入らない
             string[] tmp = response.Split(new string[] { "\r\n\r\n" }, 2, StringSplitOptions.RemoveEmptyEntries);
             Regex reg = new Regex("HTTP/1\\.1\\s(\\d+)\\s");
-            Match m = reg.Match(tmp.Length > 0 ? tmp[0].ToString() : "");
+            Match m = reg.Match(tmp.Length > 0 ? tmp[0] : "");
             if (m.Success) {
                 // レスポンスコードを判定
                 if (m.Groups[1].Value == ((int)HttpStatusCode.Unauthorized).ToString()) {

@@ -32,10 +32,9 @@ namespace TelneZo
         /// </summary>
         public static InitResponse Deserialize(string message)
         {
-            InitResponse obj = new InitResponse();
             var stream = new MemoryStream(Encoding.UTF8.GetBytes(message));
             // DataContractJsonSerializerのインスタンスを生成したらすぐReadObjectする
-            InitResponse temp = new DataContractJsonSerializer(obj.GetType()).ReadObject(stream) as InitResponse;
+            InitResponse temp = new DataContractJsonSerializer(typeof(InitResponse)).ReadObject(stream) as InitResponse;
             stream.Close();
 
             return temp;

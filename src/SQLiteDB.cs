@@ -1187,8 +1187,6 @@ namespace TelneZo
         /// <summary>レコード数を取得</summary>
         public static int SelectRecordCount()
         {
-            int count = 0;
-
             try
             {
                 SQLiteCommand cmd = conn.CreateCommand();
@@ -1200,8 +1198,7 @@ namespace TelneZo
                     {
                         // COUNT always returns exactly one row, so the method returns from inside
                         // the loop.
-                        count = sdr.GetInt32(0);
-                        return count;
+                        return sdr.GetInt32(0);
                     }
                 }
             }
