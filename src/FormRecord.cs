@@ -1079,15 +1079,15 @@ namespace TelneZo
         /// </summary>
         private static bool isModernStandby()
         {
-            SYSTEM_POWER_CAPABILITIES szPowerCapabilities;
+            SYSTEM_POWER_CAPABILITIES powerCapabilities;
 
             int result = CallNtPowerInformation(POWER_INFORMATION_LEVEL.SystemPowerCapabilities,
                                                   IntPtr.Zero, 0,
-                                                  out szPowerCapabilities,
+                                                  out powerCapabilities,
                                                   Marshal.SizeOf(typeof(SYSTEM_POWER_CAPABILITIES)));
             if (result != STATUS_SUCCESS) { return false; }
 
-            if (!szPowerCapabilities.AoAc) { return false; }
+            if (!powerCapabilities.AoAc) { return false; }
             
             return true;
         }

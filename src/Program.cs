@@ -43,7 +43,7 @@ namespace TelneZo
             // リソースを作成するときにアカウント、アクセスコントロールを設定する
             Mutex mtx = new Mutex(false, appname, out mtxCreated, ms);
 
-            bool IsAppExistence = false;
+            bool mutexAcquired = false;
             try
             {
                 //ログ出力ON/OFF
@@ -65,16 +65,16 @@ namespace TelneZo
                 {
                     // A zero timeout tests ownership without blocking. False means another process
                     // holds the mutex, so this copy only wakes that one and exits.
-                    IsAppExistence = mtx.WaitOne(0, false);
+                    mutexAcquired = mtx.WaitOne(0, false);
                 }
                 catch (AbandonedMutexException)
                 {
                     //.NETの仕様で、Mutexが獲得できた場合のみ、AbandonedMutexExceptionが発生する？
                     //例外が発生していても、Mutexは獲得できている。
-                    IsAppExistence = true;
+                    mutexAcquired = true;
                 }
 
-                if (IsAppExistence == false)
+                if (mutexAcquired == false)
                 {
                     //起動済みならウインドウをアクティブにする
                     WakeupWindow();
@@ -90,7 +90,7 @@ namespace TelneZo
             {
                 // ReleaseMutex throws unless this thread owns the mutex, so the release happens
                 // only when the wait succeeded.
-                if (IsAppExistence == true)
+                if (mutexAcquired == true)
                 {
                     mtx.ReleaseMutex();
                 }

@@ -29,7 +29,7 @@ namespace TelneZo
         private bool isSetDevice;
 
         private bool isRecording;
-        private bool isWriten;
+        private bool isWritten;
 
         private long maxSize;
         private TimeSpan maxRecordTime;
@@ -280,12 +280,12 @@ namespace TelneZo
                     }
                 }
 
-                // FirstWrite fires once per Recording instance, because isWriten is never reset,
+                // FirstWrite fires once per Recording instance, because isWritten is never reset,
                 // even when a buffer was dropped.
-                if (!isWriten)
+                if (!isWritten)
                 {
                     firstWrite(new EventArgs());
-                    isWriten = true;
+                    isWritten = true;
                 }
             }
 
@@ -377,15 +377,15 @@ namespace TelneZo
         public bool checkSetDevice()
         {
             var enumerator = new MMDeviceEnumerator();
-            MMDevice defalutDevice;
+            MMDevice defaultDevice;
             try
             {
-                defalutDevice = enumerator.GetDefaultAudioEndpoint(DataFlow.Capture, Role.Multimedia);
+                defaultDevice = enumerator.GetDefaultAudioEndpoint(DataFlow.Capture, Role.Multimedia);
                 // The device is switched only while idle, so the meters stay on the device being
                 // recorded.
                 if (isRecording == false)
                 {
-                    device = defalutDevice;
+                    device = defaultDevice;
                 }
             }
             catch
@@ -400,7 +400,7 @@ namespace TelneZo
             {
                 // While recording, a change of default device is fine as long as the recording
                 // device is still active. If it has gone, waveIn is dropped and false is returned.
-                if (defalutDevice.ID != device.ID)
+                if (defaultDevice.ID != device.ID)
                 {
                     foreach (MMDevice mDevice in enumerator.EnumerateAudioEndPoints(DataFlow.Capture, DeviceState.Active).ToList())
                     {

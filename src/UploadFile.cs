@@ -10,7 +10,7 @@ namespace TelneZo
         private const string zipExtension = ".wav.zip";
         private const string waveExtension = ".wav";
         private const string memoExtension = ".txt";
-        private const string substituteCutomerNo = "0000000000";
+        private const string substituteCustomerNo = "0000000000";
 
         private Memo memo = null;
         private string sourceWaveFile = null;
@@ -48,7 +48,7 @@ namespace TelneZo
             return string.Format(
                         "{0}_{1}_0_{2}_{3}_0000",
                         memo.terminal_num,
-                        string.IsNullOrEmpty(memo.customer_id) ? substituteCutomerNo : memo.customer_id,
+                        string.IsNullOrEmpty(memo.customer_id) ? substituteCustomerNo : memo.customer_id,
                         memo.recstart_datetime,
                         memo.recend_datetime);
         }
@@ -67,7 +67,7 @@ namespace TelneZo
             return string.Format(
                         "{0}_{1}_0_{2}_{3}_0000",
                         Setting.Settings.TerminalNum,
-                        string.IsNullOrEmpty(customer_id) ? substituteCutomerNo : customer_id,
+                        string.IsNullOrEmpty(customer_id) ? substituteCustomerNo : customer_id,
                         recstart_datetime,
                         recend_datetime)
                     + waveExtension;
@@ -79,14 +79,14 @@ namespace TelneZo
         /// <returns></returns>
         private string createMemoFile()
         {
-            string wrireBuf = JsonUtility.Serialize(memo);
+            string writeBuf = JsonUtility.Serialize(memo);
 
             // The memo is written under the same base name as the archive, so its entry name
             // inside the zip identifies the recording.
             string memoFile = Path.Combine(Setting.DataPath, getFileName() + memoExtension);
             using (StreamWriter writer = new StreamWriter(memoFile, false))
             {
-                writer.Write(wrireBuf);
+                writer.Write(writeBuf);
                 writer.Close();
             }
             return memoFile;
