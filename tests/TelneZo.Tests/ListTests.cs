@@ -17,7 +17,6 @@ namespace TelneZo.Tests
             TestData.Reset();
         }
 
-        // job 1
         [Fact]
         public void StartingCleansUpAfterAnEarlierRun()
         {
@@ -59,7 +58,7 @@ namespace TelneZo.Tests
                              Directory.GetFiles(TestData.Folder).Select(Path.GetFileName).OrderBy(n => n));
             }
         }
-            // job 4
+
         [Fact]
         public void EditedDetailsReachTheDatabaseAndTheRow()
         {
@@ -80,7 +79,7 @@ namespace TelneZo.Tests
             }
         }
 
-        // job 6: the record form offers delete by the delete method and the transfer state
+        // the record form offers delete by the delete method and the transfer state
         [Theory]
         [InlineData(DeleteMethod.AfterAutomatic, SQLiteDB.ForwardStatus.UnForwarded, true)]
         [InlineData(DeleteMethod.AfterManual, SQLiteDB.ForwardStatus.UnForwarded, false)]
@@ -99,7 +98,6 @@ namespace TelneZo.Tests
             }
         }
 
-        // job 10
         [Fact]
         public void AboutShowsTheVersion()
         {
@@ -111,7 +109,7 @@ namespace TelneZo.Tests
             }
         }
 
-        // job 11: column widths come from the settings, and the header menu resets them
+        // column widths come from the settings, and the header menu resets them
         [Fact]
         public void ColumnWidthsFollowTheSettingsAndReset()
         {
@@ -126,7 +124,7 @@ namespace TelneZo.Tests
             }
         }
 
-        // job 11: the hidden sort keys order the rows as the list shows them
+        // the hidden sort keys order the rows as the list shows them
         [Fact]
         public void RowsAreOrderedByTheHiddenSortKeys()
         {

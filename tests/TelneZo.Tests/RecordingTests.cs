@@ -37,7 +37,6 @@ namespace TelneZo.Tests
             }
         }
 
-        // job 3
         [Theory]
         [InlineData(SoundQuality.G711Mlaw, RecordingMode.Monaural, WaveFormatEncoding.MuLaw, 8000, 8)]
         [InlineData(SoundQuality.LinearPCM, RecordingMode.Stereo, WaveFormatEncoding.Pcm, 16000, 16)]
@@ -88,7 +87,6 @@ namespace TelneZo.Tests
             Assert.Equal(0, Recording.getRecordableSeconds(65535));
         }
 
-        // job 5
         [Fact]
         public void PlaybackPlaysToTheEndAndKeepsTimeSoughtPastIt()
         {
@@ -111,7 +109,7 @@ namespace TelneZo.Tests
             }
         }
 
-        // job 5: the slider with no playback open, as for a recording whose file is missing
+        // the slider with no playback open, as for a recording whose file is missing
         // (opening that form shows a modal message first, so the form is not shown here)
         [Fact]
         public void DraggingTheSliderWithoutPlaybackDoesNothing()

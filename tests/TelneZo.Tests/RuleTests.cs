@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TelneZo.Tests
 {
-    /// <summary>The rules the jobs rest on: the database, the settings file, display formats, the zip, the queue.</summary>
+    /// <summary>The rules beneath the screens: the database, the settings file, display formats, the zip, the queue.</summary>
     public class RuleTests
     {
         private static readonly DateTime start = new DateTime(2026, 7, 8, 9, 10, 11);

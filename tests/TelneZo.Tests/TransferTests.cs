@@ -26,7 +26,6 @@ namespace TelneZo.Tests
             TestData.WaitFor(() => !list.ForwardQueue.Active);
         }
 
-        // job 7
         [Fact]
         public void TransferUploadsTheZipAndMarksTheRowSent()
         {
@@ -54,7 +53,7 @@ namespace TelneZo.Tests
             }
         }
 
-        // job 7, delete method 0: a sent recording is removed
+        // the AfterAutomatic delete method: a sent recording is removed
         [Fact]
         public void TransferWithAutomaticDeleteRemovesTheRecording()
         {
@@ -71,7 +70,7 @@ namespace TelneZo.Tests
             }
         }
 
-        // job 7: the size the transfer asks about counts the checked rows, one without a size too
+        // the size the transfer asks about counts the checked rows, one without a size too
         [Fact]
         public void TransferSizeCountsTheCheckedRows()
         {
@@ -85,7 +84,6 @@ namespace TelneZo.Tests
             }
         }
 
-        // job 9
         [Fact]
         public void SettingsFetchStoresTheTerminal()
         {
